@@ -43,16 +43,14 @@ public class RollScript : MonoBehaviour {
 			temp.Normalize();
 			// Wall hits slow the ball by the factor wallbounce. For example, speed 24 with
 			// wallbounce 12 gives magnitude 2.
-			Vector3 vel = (speed/wallbounce) * temp;
-			transform.GetComponent<Rigidbody> ().velocity = vel;
+			transform.GetComponent<Rigidbody> ().velocity = (speed/wallbounce) * temp;
 		}
 	}
 
 	public void Bounce () {
 		Vector3 temp = new Vector3(Random.Range(-0.5f, 0.5f),Random.Range(0.0f, 1.0f),Random.Range(-0.5f, 0.5f));
 		temp.Normalize();
-		Vector3 vel = speed * temp ;
-		transform.GetComponent<Rigidbody> ().velocity = vel;
+		transform.GetComponent<Rigidbody> ().velocity = speed * temp;
 	}
 
 	public void ChangeColor () {
