@@ -39,18 +39,18 @@ public class RollScript : MonoBehaviour {
 	void OnCollisionEnter(Collision other) {
 		if (other.gameObject.tag == "Wall") {
 			// The y component is between 0 and 1, so the new direction never points downward.
-			Vector3 temp = new Vector3(Random.Range(-0.5f, 0.5f),Random.Range(0.0f, 1.0f),Random.Range(-0.5f, 0.5f));
-			temp.Normalize();
+			Vector3 direction = new Vector3(Random.Range(-0.5f, 0.5f),Random.Range(0.0f, 1.0f),Random.Range(-0.5f, 0.5f));
+			direction.Normalize();
 			// Wall hits slow the ball by the factor wallbounce. For example, speed 24 with
 			// wallbounce 12 gives magnitude 2.
-			transform.GetComponent<Rigidbody> ().velocity = (speed/wallbounce) * temp;
+			transform.GetComponent<Rigidbody> ().velocity = (speed/wallbounce) * direction;
 		}
 	}
 
 	public void Bounce () {
-		Vector3 temp = new Vector3(Random.Range(-0.5f, 0.5f),Random.Range(0.0f, 1.0f),Random.Range(-0.5f, 0.5f));
-		temp.Normalize();
-		transform.GetComponent<Rigidbody> ().velocity = speed * temp;
+		Vector3 direction = new Vector3(Random.Range(-0.5f, 0.5f),Random.Range(0.0f, 1.0f),Random.Range(-0.5f, 0.5f));
+		direction.Normalize();
+		transform.GetComponent<Rigidbody> ().velocity = speed * direction;
 	}
 
 	public void ChangeColor () {
